@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawns blood at this object's position whenever a projectile reports a head hit.
+/// </summary>
+[System.Serializable]
+public class CapultBlood : MonoBehaviour
+{
+    public  GameObject  Blood;
+
+    public void  Start (){
+        
+    }
+
+    public void  Update (){
+        bool w = true ;
+        if (Capult.BloodTag == w)
+        {
+            GameObject bloodPrefab = null;
+            bloodPrefab = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+            // Clearing the flag makes one head hit spawn one blood object, but only the first
+            // instance to update sees it.
+            Capult.BloodTag = false;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+[System.Serializable]
+public class HeadP : MonoBehaviour {
+public virtual void Start (  ) {
+}
+
+public virtual void Update (  ) {
+System.Boolean isTrue = true;
+// Play is called on every frame while the flag holds.
+if((Capult.HeadHit == isTrue)) {
+particleSystem.Play();
+}
+}
+public virtual void Stop (  ) {
+}
+public virtual void Main (  ) {
+}
+}
