@@ -103,6 +103,7 @@ public class Capult : MonoBehaviour
             // CapultBlood picks this up on its next Update to spawn extra blood at its own
             // position.
             BloodTag = true;
+            HeadHit = true;
             CamDead.ShotShock = true;
             fireeee.HBodyOk=false;
             iPhoneUtils.Vibrate();
