@@ -82,6 +82,7 @@ public static class Scenes
         for (int i = 1; i <= 8; i++)
         {
             GameObject face = Obj("Face0" + i, parent: choose.FaceGui);
+            face.active = i == 1;
             Set(choose, "Face0" + i + "Button", Button(face, 20 + (i - 1) % 4 * 115, i <= 4 ? 420 : 300, 100));
             if (i > 1) Set(choose, "Face0" + i + "Gui", face);
         }
