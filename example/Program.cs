@@ -38,7 +38,7 @@ public static class Program
                 case "tap":
                     float x = float.Parse(words[1]), y = float.Parse(words[2]);
                     Input.Touches.Add(new Touch { position = new Vector2(x, Screen.height - y), phase = TouchPhase.Began });
-                    GUI.click = new Vector2(x, y);
+                    GUI.Click = new Vector2(x, y);
                     Step(2);
                     break;
                 case "key":
@@ -85,7 +85,7 @@ public static class Program
         string face = string.Join(",", Enumerable.Range(1, 8).Where(i => GameObject.Find("Face" + i + "Stand") != null));
         bool shake = live.Select(o => o.GetComponent<CamDead>()).Any(c => c != null && c.shake_intensity > 0);
         string screen = $"scene {Application.loadedLevelName}: {texts}\n"
-            + $"gui: {string.Join("; ", GUI.drawn)}\n"
+            + $"gui: {string.Join("; ", GUI.Drawn)}\n"
             + $"buttons: {buttons}\n"
             + $"face {(face == "" ? "none" : face)}; sounds: {string.Join(", ", AudioSource.Played.Select(c => c.name))}; vibrations {iPhoneUtils.Vibrations}; shake {(shake ? "yes" : "no")}";
         AudioSource.Played.Clear();

@@ -61,7 +61,7 @@ namespace UnityEngine
                 routines.Remove(entry);
                 if (Objects.Contains(entry.owner.gameObject) && entry.owner.gameObject.active) Resume(entry.owner, entry.routine);
             }
-            GUI.drawn.Clear();
+            GUI.Drawn.Clear();
             foreach (MonoBehaviour b in Live().Where(b => b.started))
             {
                 GUIUtility.ScaleAroundPivot(new Vector2(1, 1), Vector2.zero);
@@ -79,7 +79,7 @@ namespace UnityEngine
             }
             Input.Touches.Clear();
             Input.Keys.Clear();
-            GUI.click = null;
+            GUI.Click = null;
             if (pendingLevel == null) return false;
             Load(pendingLevel);
             return true;

@@ -8,10 +8,10 @@ namespace UnityEngine
         public static GUISkin skin;
 
         /// <summary>The host's click of this frame, in pixels from the top-left of the screen.</summary>
-        public static Vector2? click;
+        public static Vector2? Click;
 
         /// <summary>What the buttons and textures drew in this frame, in screen pixels.</summary>
-        public static readonly List<string> drawn = new List<string>();
+        public static readonly List<string> Drawn = new List<string>();
 
         internal static Vector2 scale;
 
@@ -35,15 +35,15 @@ namespace UnityEngine
         /// <summary>One click presses one button.</summary>
         private static bool Pressed(Rect onScreen)
         {
-            if (click == null || !onScreen.Contains(click.Value)) return false;
-            click = null;
+            if (Click == null || !onScreen.Contains(Click.Value)) return false;
+            Click = null;
             return true;
         }
 
         private static Rect Draw(Rect position, string what)
         {
             var onScreen = new Rect(pivot.x + (position.x - pivot.x) * scale.x, pivot.y + (position.y - pivot.y) * scale.y, position.width * scale.x, position.height * scale.y);
-            drawn.Add($"{what} {onScreen.x},{onScreen.y} {onScreen.width}x{onScreen.height}");
+            Drawn.Add($"{what} {onScreen.x},{onScreen.y} {onScreen.width}x{onScreen.height}");
             return onScreen;
         }
     }
