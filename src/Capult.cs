@@ -28,6 +28,8 @@ public class Capult : MonoBehaviour
 
     public  GameObject  Cam2;
 
+    public static  int  CamShows;
+
     /// <summary>
     /// Static flags are reset on every spawn, so they only ever describe the latest projectile.
     /// </summary>
@@ -253,12 +255,12 @@ public class Capult : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows the second camera for two seconds; overlapping hits start separate coroutines, so the
-    /// first to finish hides it early.
+    /// Shows the second camera for two seconds; with overlapping hits only the latest one hides it.
     /// </summary>
     public IEnumerator  CamClose (){
+        int show = ++CamShows;
         Cam2.active = true;
         yield return new WaitForSeconds (2);
-        Cam2.active = false;
+        if(show == CamShows) Cam2.active = false;
     }
 }
