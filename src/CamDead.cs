@@ -25,9 +25,8 @@ public class CamDead : MonoBehaviour
     }
 
     public void  Update (){
-        bool a = true ;
         // The flag is cleared inside Shake, so one request starts exactly one shake.
-        if (ShotShock == a)
+        if (ShotShock)
         {
             print("FUCK");
             Shake();

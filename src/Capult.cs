@@ -46,7 +46,6 @@ public class Capult : MonoBehaviour
     }
 
     public void  OnCollisionEnter ( Collision collision ){
-        bool ww = true ;
         // Runs on every collision, including surfaces matched by no tag below, so Cam2 shows for
         // two seconds on any contact.
         StartCoroutine(CamClose());
@@ -66,7 +65,7 @@ public class Capult : MonoBehaviour
             print("WALL");
             audio.PlayOneShot(ShotSound);
             // In mode 2 the projectile is parented to WoodI so it moves with that object.
-            if(fireeee.GameMode2Ok == ww) gameObject.transform.parent = GameObject.Find("WoodI").transform;
+            if(fireeee.GameMode2Ok) gameObject.transform.parent = GameObject.Find("WoodI").transform;
         }
         if (collision.gameObject.tag == "Rat")
         {
@@ -232,7 +231,7 @@ public class Capult : MonoBehaviour
                 
             }
             
-            if(fireeee.GameMode2Ok == ww){
+            if(fireeee.GameMode2Ok){
                  if(collision.gameObject.tag == "FLegRU"||collision.gameObject.tag == "FLegRD"||collision.gameObject.tag == "FLegLU"||collision.gameObject.tag == "FLegLD"||collision.gameObject.tag == "FHandRU"||collision.gameObject.tag == "FHandRD"||collision.gameObject.tag == "FHandLD"||collision.gameObject.tag== "FHandLU" || collision.gameObject.tag == "FBody")
                 {
                     fireeee.Life++;

@@ -13,8 +13,7 @@ public class CapultBlood : MonoBehaviour
     }
 
     public void  Update (){
-        bool w = true ;
-        if (Capult.BloodTag == w)
+        if (Capult.BloodTag)
         {
             GameObject bloodPrefab = null;
             bloodPrefab = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);

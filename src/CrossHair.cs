@@ -19,7 +19,6 @@ public class CrossHair : MonoBehaviour
     }
 
     public void  OnGUI (){
-        bool r = true ;
-        if(OriginalOn == r)GUI.DrawTexture(position, crosshairTexture);
+        if(OriginalOn)GUI.DrawTexture(position, crosshairTexture);
     }
 }

@@ -70,55 +70,54 @@ public class FaceChange : MonoBehaviour
     /// both visible.
     /// </summary>
     public void  Update (){
-        bool r = true ;
         // Runs every frame, so the object is re-enabled even if another script turns it off.
-        if(FaceChoose.Face01C == r)
+        if(FaceChoose.Face01C)
         {
-            if(Stand == r)Face1Stand.active = true;
-            if(Walk == r)Face1Walk.active = true;
-            if(Wood == r)Face1Wood.active = true;
+            if(Stand)Face1Stand.active = true;
+            if(Walk)Face1Walk.active = true;
+            if(Wood)Face1Wood.active = true;
         }
-        if(FaceChoose.Face02C == r)
+        if(FaceChoose.Face02C)
         {
-            if(Stand == r)Face2Stand.active = true;
-            if(Walk == r)Face2Walk.active = true;
-            if(Wood == r)Face2Wood.active = true;
+            if(Stand)Face2Stand.active = true;
+            if(Walk)Face2Walk.active = true;
+            if(Wood)Face2Wood.active = true;
         }
-        if(FaceChoose.Face03C == r)
+        if(FaceChoose.Face03C)
         {
-            if(Stand == r)Face3Stand.active = true;
-            if(Walk == r)Face3Walk.active = true;
-            if(Wood == r)Face3Wood.active = true;
+            if(Stand)Face3Stand.active = true;
+            if(Walk)Face3Walk.active = true;
+            if(Wood)Face3Wood.active = true;
         }
-        if(FaceChoose.Face04C == r)
+        if(FaceChoose.Face04C)
         {
-            if(Stand == r)Face4Stand.active = true;
-            if(Walk == r)Face4Walk.active = true;
-            if(Wood == r)Face4Wood.active = true;
+            if(Stand)Face4Stand.active = true;
+            if(Walk)Face4Walk.active = true;
+            if(Wood)Face4Wood.active = true;
         }
-        if(FaceChoose.Face05C == r)
+        if(FaceChoose.Face05C)
         {
-            if(Stand == r)Face5Stand.active = true;
-            if(Walk == r)Face5Walk.active = true;
-            if(Wood == r)Face5Wood.active = true;
+            if(Stand)Face5Stand.active = true;
+            if(Walk)Face5Walk.active = true;
+            if(Wood)Face5Wood.active = true;
         }
-        if(FaceChoose.Face06C == r)
+        if(FaceChoose.Face06C)
         {
-            if(Stand == r)Face6Stand.active = true;
-            if(Walk == r)Face6Walk.active = true;
-            if(Wood == r)Face6Wood.active = true;
+            if(Stand)Face6Stand.active = true;
+            if(Walk)Face6Walk.active = true;
+            if(Wood)Face6Wood.active = true;
         }
-        if(FaceChoose.Face07C == r)
+        if(FaceChoose.Face07C)
         {
-            if(Stand == r)Face7Stand.active = true;
-            if(Walk == r)Face7Walk.active = true;
-            if(Wood == r)Face7Wood.active = true;
+            if(Stand)Face7Stand.active = true;
+            if(Walk)Face7Walk.active = true;
+            if(Wood)Face7Wood.active = true;
         }
-        if(FaceChoose.Face08C == r)
+        if(FaceChoose.Face08C)
         {
-            if(Stand == r)Face8Stand.active = true;
-            if(Walk == r)Face8Walk.active = true;
-            if(Wood == r)Face8Wood.active = true;
+            if(Stand)Face8Stand.active = true;
+            if(Walk)Face8Walk.active = true;
+            if(Wood)Face8Wood.active = true;
         }
     }
 }

@@ -80,9 +80,8 @@ public class FaceChoose : MonoBehaviour
     }
 
     public void  Update (){
-        bool r = true ;
         print(FaceChooseOk);
-        if(NoFaceChoose == r)
+        if(NoFaceChoose)
         {
             FaceChooseOk = true;
             Cant = true;
@@ -91,7 +90,7 @@ public class FaceChoose : MonoBehaviour
         }
         // Once a choice is finished, the locked face buttons are hidden every frame, overriding
         // the unlock checks below.
-        if(FaceChooseOk == r)
+        if(FaceChooseOk)
         {
             Face02Gui.active = false;
             Face03Gui.active = false;

@@ -6,13 +6,12 @@ public virtual void Start (  ) {
 }
 
 public virtual void Update (  ) {
-System.Boolean isTrue = true;
 // Once any of these flags is set the fruit drops out of its parent and falls under physics as a
 // solid body.
-if(((fireeee.M1HDead == isTrue)
-|| ((fireeee.BodyDeads == isTrue)
-|| ((fireeee.LegDeads == isTrue)
-|| (fireeee.HandDeads == isTrue))))) {
+if((fireeee.M1HDead
+|| (fireeee.BodyDeads
+|| (fireeee.LegDeads
+|| fireeee.HandDeads)))) {
 rigidbody.isKinematic = false;
 transform.parent = null;
 collider.isTrigger = false;

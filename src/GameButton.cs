@@ -14,8 +14,7 @@ PauseS = false;
 }
 
 public virtual void Update (  ) {
-System.Boolean isTrue = true;
-if((PauseOk == isTrue)) {
+if(PauseOk) {
 PauseGui.SetActiveRecursively(true);
 }
 if(!PauseOk) {
@@ -25,7 +24,7 @@ PauseGui.SetActiveRecursively(false);
 if((!fireeee.WinTrue
 && (!fireeee.LoseTrue
 && (!fireeee.DeadTrue
-&& (FaceChoose.FaceChooseOk == isTrue))))) {
+&& FaceChoose.FaceChooseOk)))) {
 if(Input.GetKeyDown(KeyCode.Escape)) {
 PauseOk = true;
 audio.PlayOneShot(PauseSound);

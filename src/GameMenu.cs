@@ -34,8 +34,7 @@ WinGo = false;
 }
 
 public virtual void Update (  ) {
-System.Boolean isTrue = true;
-if((fireeee.WinTrue == isTrue)) {
+if(fireeee.WinTrue) {
 WinGo = true;
 }
 }
@@ -45,13 +44,12 @@ scale = new Vector2((System.Single)(UnityScript.Lang.UnityBuiltins.parseFloat(Sc
 }
 
 public virtual void OnGUI (  ) {
-System.Boolean isTrue = true;
 GUIUtility.ScaleAroundPivot(scale, Vector2.zero);
 // The menu and retry buttons appear on win, death, loss or pause; retry reloads the preload scene.
-if(((fireeee.WinTrue == isTrue)
-|| ((fireeee.DeadTrue == isTrue)
-|| ((fireeee.LoseTrue == isTrue)
-|| (GameButton.PauseOk == isTrue))))) {
+if((fireeee.WinTrue
+|| (fireeee.DeadTrue
+|| (fireeee.LoseTrue
+|| GameButton.PauseOk)))) {
 GUI.skin = StartSkin;
 if(UnityEngine.GUI.Button(new Rect(Button1Pos.x - (Button1Size.x / 2), Button1Pos.y - (Button1Size.y / 2), Button1Size.x, Button1Size.y), MenuGui)) {
 Application.LoadLevel("Menu");
@@ -60,7 +58,7 @@ if(UnityEngine.GUI.Button(new Rect(Button2Pos.x - (Button1Size.x / 2), Button2Po
 Application.LoadLevel("preload");
 }
 // Resume shows only for a plain pause, so it cannot hide a win, loss or death panel.
-if(((GameButton.PauseOk == isTrue)
+if((GameButton.PauseOk
 && (!fireeee.WinTrue
 && (!fireeee.DeadTrue
 && (!fireeee.LoseTrue
@@ -69,218 +67,218 @@ GameButton.PauseOk = false;
 GameButton.PauseS = false;
 }
 // Next appears only after a win and advances levelgo by exactly one before reloading preload.
-if(((fireeee.WinTrue == isTrue)
+if((fireeee.WinTrue
 && UnityEngine.GUI.Button(new Rect(Button3Pos.x - (Button1Size.x / 2), Button3Pos.y - (Button1Size.y / 2), Button1Size.x, Button1Size.y), NextGui))) {
 // Each block clears WinGo before loading, so the later blocks in the same call see it false and
 // the level moves up by one, not a cascade up to 36.
 if(((Menu1.levelgo == 1)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 2;
 print("GOod");
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 2)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 3;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 3)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 4;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 4)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 5;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 5)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 6;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 6)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 7;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 7)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 8;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 8)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 9;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 9)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 10;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 10)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 11;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 11)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 12;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 12)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 13;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 13)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 14;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 14)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 15;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 15)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 16;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 16)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 17;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 17)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 18;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 18)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 19;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 19)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 20;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 20)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 21;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 21)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 22;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 22)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 23;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 23)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 24;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 24)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 25;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 25)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 26;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 26)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 27;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 27)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 28;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 28)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 29;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 29)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 30;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 30)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 31;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 31)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 32;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 32)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 33;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 33)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 34;
 Application.LoadLevel("preload");
 }
 if(((Menu1.levelgo == 34)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 35;
 Application.LoadLevel("preload");
 }
 // After level 35 levelgo becomes 36; what preload does with that value is decided elsewhere.
 if(((Menu1.levelgo == 35)
-&& (WinGo == isTrue))) {
+&& WinGo)) {
 WinGo = false;
 Menu1.levelgo = 36;
 Application.LoadLevel("preload");

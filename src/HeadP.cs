@@ -5,9 +5,8 @@ public virtual void Start (  ) {
 }
 
 public virtual void Update (  ) {
-System.Boolean isTrue = true;
 // Play is called on every frame while the flag holds.
-if((Capult.HeadHit == isTrue)) {
+if(Capult.HeadHit) {
 particleSystem.Play();
 }
 }
