@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class DesInFo : MonoBehaviour
@@ -63,7 +62,7 @@ public class DesInFo : MonoBehaviour
 
     public void  Awake (){
         // Computed once in Awake, so later changes in resolution or orientation are not picked up.
-        scale = new Vector2 (UnityBuiltins.parseFloat(Screen.width) / baseW, UnityBuiltins.parseFloat(Screen.height) / baseH);
+        scale = new Vector2 (Screen.width / baseW, Screen.height / baseH);
     }
 
     public void  Start (){

@@ -28,7 +28,7 @@ public virtual void Update (  ) {
 }
 public virtual void Awake (  ) {
 // Scale maps a 480 by 800 design layout to the screen; on 960 by 1600 the scale is (2, 2).
-scale = new Vector2((System.Single)(UnityScript.Lang.UnityBuiltins.parseFloat(Screen.width) / baseW), (System.Single)(UnityScript.Lang.UnityBuiltins.parseFloat(Screen.height) / baseH));
+scale = new Vector2(Screen.width / baseW, Screen.height / baseH);
 }
 
 public virtual void OnGUI (  ) {

@@ -40,7 +40,7 @@ WinGo = true;
 }
 public virtual void Awake (  ) {
 // Scale is fixed at Awake, so a later change in screen size is not picked up.
-scale = new Vector2((System.Single)(UnityScript.Lang.UnityBuiltins.parseFloat(Screen.width) / baseW), (System.Single)(UnityScript.Lang.UnityBuiltins.parseFloat(Screen.height) / baseH));
+scale = new Vector2(Screen.width / baseW, Screen.height / baseH);
 }
 
 public virtual void OnGUI (  ) {

@@ -151,14 +151,3 @@ namespace UnityEngine
         }
     }
 }
-
-namespace UnityScript.Lang
-{
-    public static class UnityBuiltins
-    {
-        public static float parseFloat(float value)
-        {
-            return value;
-        }
-    }
-}
