@@ -76,12 +76,11 @@ public class Capult : MonoBehaviour
             V.transform.rotation = Quaternion.Euler(0,-90,0);
             audio.PlayOneShot(ShotSound);
             audio.PlayOneShot(RatSound);
-            GameObject bloodPrefab = null;
             // GameObject.Find picks the first active object named Rat; with several of them, the
             // hit may attach to the wrong one.
             gameObject.transform.parent = GameObject.Find("Rat").transform;
-            bloodPrefab = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-            bloodPrefab.transform.parent = GameObject.Find("Rat").transform;
+            GameObject blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+            blood.transform.parent = GameObject.Find("Rat").transform;
             // Each rat hit adds one to WinS, and a second contact before the trigger change would
             // add again.
             fireeee.WinS ++;
@@ -97,9 +96,8 @@ public class Capult : MonoBehaviour
             collider.isTrigger = true;
             print("NOOOOOOOOOOOOO");
             audio.PlayOneShot(ShotSound);
-            GameObject o = null;
-            o = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-            o.transform.parent = GameObject.Find("AShotMan").transform;
+            GameObject blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+            blood.transform.parent = GameObject.Find("AShotMan").transform;
             fireeee.HDeadOk = true;
             // CapultBlood picks this up on its next Update to spawn extra blood at its own
             // position.
@@ -119,9 +117,8 @@ public class Capult : MonoBehaviour
             V.transform.rotation = Quaternion.Euler(0,-90,0);
             print("NOOOOOOOOOOOOO");
             audio.PlayOneShot(ShotSound);
-            GameObject k = null;
-            k = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-            k.transform.parent = GameObject.Find("AShotMan").transform;
+            GameObject blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+            blood.transform.parent = GameObject.Find("AShotMan").transform;
             iPhoneUtils.Vibrate();
             // A body hit counts as a body kill only if no head kill is recorded yet, so a head
             // kill takes precedence.
@@ -141,9 +138,8 @@ public class Capult : MonoBehaviour
             V.transform.rotation = Quaternion.Euler(0,-90,0);
             print("NOOOOOOOOOOOOO");
             audio.PlayOneShot(ShotSound);
-            GameObject r = null;
-            r = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-            r.transform.parent = GameObject.Find("AShotMan").transform;
+            GameObject blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+            blood.transform.parent = GameObject.Find("AShotMan").transform;
             fireeee.Life++;
             iPhoneUtils.Vibrate();
             if(!fireeee.HDeadOk) fireeee.HBodyOk = true;
@@ -162,61 +158,61 @@ public class Capult : MonoBehaviour
             V.transform.rotation = Quaternion.Euler(0,-90,0);
             print("NOOOOOOOOOOOOO");
             audio.PlayOneShot(ShotSound);
-            // p stays null if no branch matches, but the outer tag check guarantees one of them
+            // blood stays null if no branch matches, but the outer tag check guarantees one of them
             // does.
-            GameObject p = null;
+            GameObject blood = null;
             if(collision.gameObject.tag == "FBody")
             {
                 gameObject.transform.parent = GameObject.Find("BodyTag2").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("BodyTag2").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("BodyTag2").transform;
             }
             if(collision.gameObject.tag == "FHead")
             {
                 gameObject.transform.parent = GameObject.Find("HeadTag").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("HeadTag").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("HeadTag").transform;
             }
             if(collision.gameObject.tag == "FHandRU")
             {
                 gameObject.transform.parent = GameObject.Find("RigtARM").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("RigtARM").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("RigtARM").transform;
             }
             if(collision.gameObject.tag == "FHandRD"){
                 gameObject.transform.parent = GameObject.Find("RightFore").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("RightFore").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("RightFore").transform;
             }
             if(collision.gameObject.tag == "FHandLD"){
                 gameObject.transform.parent = GameObject.Find("LeftFore").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("LeftFore").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("LeftFore").transform;
             }
             if(collision.gameObject.tag == "FHandLU"){
                 gameObject.transform.parent = GameObject.Find("LeftARM").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("LeftARM").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("LeftARM").transform;
             }
             if(collision.gameObject.tag == "FLegRU"){
                 gameObject.transform.parent = GameObject.Find("RLEG").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("RLEG").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("RLEG").transform;
             }
             if(collision.gameObject.tag == "FLegRD"){
                 gameObject.transform.parent = GameObject.Find("RDOWNLEG").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("RDOWNLEG").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("RDOWNLEG").transform;
             }
             if(collision.gameObject.tag == "FLegLD"){
                 gameObject.transform.parent = GameObject.Find("LDOWNLEG").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("LDOWNLEG").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("LDOWNLEG").transform;
             }
             if(collision.gameObject.tag == "FLegLU"){
                 gameObject.transform.parent = GameObject.Find("LLEG").transform;
-                p = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
-                p.transform.parent = GameObject.Find("LLEG").transform;
+                blood = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+                blood.transform.parent = GameObject.Find("LLEG").transform;
             }
             
             if(!fireeee.GameMode2Ok){

@@ -15,8 +15,7 @@ public class CapultBlood : MonoBehaviour
     public void  Update (){
         if (Capult.BloodTag)
         {
-            GameObject bloodPrefab = null;
-            bloodPrefab = (GameObject)Instantiate(Blood, gameObject.transform.position, transform.rotation);
+            Instantiate(Blood, gameObject.transform.position, transform.rotation);
             // Clearing the flag makes one head hit spawn one blood object, but only the first
             // instance to update sees it.
             Capult.BloodTag = false;

@@ -25,12 +25,11 @@ if(((other.gameObject.tag == "Kinife")
 && (!fireeee.LegDeads
 && !fireeee.HandDeads))))) {
 print("keyin");
-GameObject bulletInstance1 = null;
-bulletInstance1 = (GameObject)Instantiate(projectile2, transform.position, transform.rotation);
+GameObject burst = (GameObject)Instantiate(projectile2, transform.position, transform.rotation);
 // Each burst fruit adds one to the win count; the burst effect is removed five seconds later.
 fireeee.WinS++;
 Object.Destroy(gameObject);
-Object.Destroy(bulletInstance1, 5);
+Object.Destroy(burst, 5);
 }
 }
 public virtual void Main (  ) {

@@ -76,9 +76,8 @@ public class fireeee : MonoBehaviour
             // throws nothing.
             if(Input.GetTouch(i).phase == TouchPhase.Began && FaceChoose.FaceChooseOk && !GameButton.PauseOk && !Over && Kin > 0)
             {
-                GameObject kinife = null;
-                kinife = (GameObject)Instantiate(projectile, transform.position, transform.rotation);
-                kinife.GetComponent<Rigidbody>().velocity = transform.forward * speed;
+                GameObject knife = (GameObject)Instantiate(projectile, transform.position, transform.rotation);
+                knife.GetComponent<Rigidbody>().velocity = transform.forward * speed;
                 Kin--;
             }
         }
