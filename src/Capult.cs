@@ -223,7 +223,7 @@ public class Capult : MonoBehaviour
                 if(collision.gameObject.tag == "FHandRU"||collision.gameObject.tag == "FHandRD"||collision.gameObject.tag == "FHandLD"||collision.gameObject.tag == "FHandLU") if(!fireeee.M1HDead && !fireeee.BodyDeads){ CamDead.ShotShock = true; fireeee.HandDeads = true;}
                 // A body kill is blocked once a head kill exists; a head kill is only blocked by
                 // an earlier body kill.
-                if(collision.gameObject.tag == "FBody" && !fireeee.M1HDead && !fireeee.M1HDead && !fireeee.BodyDeads){ CamDead.ShotShock = true; fireeee.BodyDeads = true;}
+                if(collision.gameObject.tag == "FBody" && !fireeee.M1HDead && !fireeee.BodyDeads){ CamDead.ShotShock = true; fireeee.BodyDeads = true;}
                 
             }
             

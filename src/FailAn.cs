@@ -14,17 +14,14 @@ transform.localScale = (transform.localScale + new Vector3((-1), (-1), (-1)));
 // A negative x after the last step snaps all three axes to zero so the object never flips inside
 // out.
 if(!(transform.localScale.x >= 0)) {
-int zeroX = 0;
 Vector3 scaleX = transform.localScale;
-scaleX.x = zeroX;
+scaleX.x = 0;
 transform.localScale = scaleX;
-int zeroY = 0;
 Vector3 scaleY = transform.localScale;
-scaleY.y = zeroY;
+scaleY.y = 0;
 transform.localScale = scaleY;
-int zeroZ = 0;
 Vector3 scaleZ = transform.localScale;
-scaleZ.z = zeroZ;
+scaleZ.z = 0;
 transform.localScale = scaleZ;
 }
 }
