@@ -4,7 +4,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The game's jobs, played through the console host as a player plays them.</summary>
+/// <summary>The game, played through the console host as a player plays it.</summary>
 public class GameTests
 {
     /// <summary>Opens the scene and picks face 1, so that the next tap throws a knife.</summary>
